@@ -6,7 +6,7 @@ namespace CyneRex.PublicApi.ProjectMaker.Dtos;
 /// Wire-shape DTO: one discriminator plus the chosen branch's top-level scalars and
 /// array-of-objects parameters (top-level name → list of element dicts).
 /// </summary>
-public class BindingsInput
+public partial class BindingsInput
 {
     /// <summary>
     /// Picks which binding branch the remaining fields belong to. It is compared with

@@ -114,3 +114,33 @@ public class ResultDto
     public string Name        { get; set; } = string.Empty;
     public string Description { get; set; }
 }
+
+/// <summary>
+/// One variant of an action type: the action name, its parameters and results, and the
+/// category bindings it accepts.
+/// </summary>
+public class ActionVariantDto
+{
+    public string Action      { get; set; } = string.Empty;
+    public string Description { get; set; } = string.Empty;
+    public List<ParameterDto> Parameters { get; set; } = new List<ParameterDto>();
+    public List<ResultDto> Results { get; set; } = new List<ResultDto>();
+    public int    SchemaVersion { get; set; }
+    /// <summary>
+    /// Null when the variant accepts no binding.
+    /// </summary>
+    public List<string> AcceptedBindings { get; set; }
+}
+
+/// <summary>
+/// Schema for one field of a binding.
+/// </summary>
+public class BindingFieldDto
+{
+    public string Name         { get; set; } = string.Empty;
+    public string Kind         { get; set; } = string.Empty;
+    public string Description  { get; set; }
+    public bool  Required      { get; set; }
+    public List<string> PossibleValues { get; set; }
+    public string Example      { get; set; }
+}

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CyneRex.PublicApi.Contracts.Common;
-using CyneRex.PublicApi.ProjectMaker.Services;
 
 namespace CyneRex.PublicApi.ProjectMaker.Dtos;
 

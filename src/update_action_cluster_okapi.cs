@@ -62,7 +62,7 @@ namespace CyneRex.PublicApi.ProjectMaker.Dtos
     /// <summary>
     /// Биндинги действия к таблицам, спискам и Google-документам.
     /// </summary>
-    public class BindingsInput
+    public partial class BindingsInput
     {
         /// <summary>
         /// Each collection binds the action to resources by name, so the names must match the

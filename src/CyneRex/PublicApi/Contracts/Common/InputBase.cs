@@ -1,0 +1,8 @@
+namespace CyneRex.PublicApi.Contracts.Common;
+
+/// <summary>
+/// Base of the request inputs.
+/// </summary>
+public class InputBase
+{
+}

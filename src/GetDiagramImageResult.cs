@@ -1,0 +1,10 @@
+using CyneRex.PublicApi.Contracts.Common;
+
+namespace CyneRex.PublicApi.ProjectMaker.Dtos;
+
+/// <summary>
+/// Result of GetDiagramImage.
+/// </summary>
+public class GetDiagramImageResult : ResultBase
+{
+}
