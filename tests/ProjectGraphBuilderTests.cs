@@ -83,12 +83,15 @@ public class ProjectGraphBuilderTests
             new GraphSourceAction { ActionId = "sw", IsSwitch = true, SwitchCasesRaw = new[] { "log" } },
             new GraphSourceAction { ActionId = "log" },
             new GraphSourceAction { ActionId = "bad", OnSuccessRaw = "cleanup" },
-            new GraphSourceAction { ActionId = "cleanup", OnSuccessRaw = "bad" });
+            new GraphSourceAction { ActionId = "cleanup", OnSuccessRaw = "bad" },
+            new GraphSourceAction { ActionId = "spare" });
+        var unnamed = Group("u", new GraphSourceAction { OnSuccessRaw = "ok", OnErrorRaw = "spare" });
 
-        var result = ProjectGraphBuilder.Build(new[] { group }, MapOf(group), "start", null, "bad");
+        var result = ProjectGraphBuilder.Build(new[] { group, unnamed }, MapOf(group), "start", null, "bad");
 
         // "ok" is marked as the OnError target of "handler"; "start" has an OnError link but is reached by nothing.
-        Assert.Equal(new[] { "ok", "handler", "sw", "log", "bad", "cleanup" },
+        // An action without an id still roots its error target and is itself never marked.
+        Assert.Equal(new[] { "ok", "handler", "sw", "log", "bad", "cleanup", "spare" },
             result.Actions.Where(a => a.OnErrorPath).Select(a => a.ActionId));
     }
 

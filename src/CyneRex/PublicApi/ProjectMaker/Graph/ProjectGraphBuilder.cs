@@ -199,12 +199,13 @@ namespace CyneRex.PublicApi.ProjectMaker.Graph
                 }
 
                 // Error links start a search and are not followed as edges, so reaching an action
-                // only through an error link does not extend past that action.
+                // only through an error link does not extend past that action. Links from an
+                // action without an id are never followed, since no search reaches such an action.
                 if (link.Branch == "OnError")
                 {
                     roots.Add(link.TargetActionId);
                 }
-                else
+                else if (link.ActionId != null)
                 {
                     if (!success.TryGetValue(link.ActionId, out var l))
                     {
